@@ -20,6 +20,8 @@ namespace CalcApp
 		private System.Windows.Forms.MenuItem mnItem3;
 		private System.Windows.Forms.MenuItem mnItem1;
 		private System.Windows.Forms.MenuItem mnItem4;
+		private System.Windows.Forms.MenuItem mnItem5;
+		private System.Windows.Forms.MenuItem mnItem6;
 		private System.Windows.Forms.MenuItem menuItem2;
 		private System.Windows.Forms.MenuItem menuItem3;
 		private System.Windows.Forms.MenuItem menuItem4;
@@ -738,13 +740,13 @@ namespace CalcApp
 			flag = true;
 			flagDot = true;
 
-			btnoperator = "+";
 			numpress = 0;
 			if (cal.value1 != null && cal.value2 != null)
 			{
 				cal.count(cal.value1, cal.value2, btnoperator,keypress);
 				
 			}
+			btnoperator = "+";
 			lastkey = "operator";
 		}
 
@@ -762,12 +764,12 @@ namespace CalcApp
 			flagDot = true;
 			numpress = 0;
 
-			btnoperator = "-";
 			if (cal.value1 != null && cal.value2 != null)
 			{
 				cal.count(cal.value1, cal.value2, btnoperator,keypress);
 				
 			}
+			btnoperator = "-";
 			lastkey = "operator";
 		}
 
@@ -785,12 +787,12 @@ namespace CalcApp
 			flagDot = true;
 			numpress = 0;
 
-			btnoperator = "*";
 			if (cal.value1 != null && cal.value2 != null)
 			{
 				cal.count(cal.value1, cal.value2, btnoperator,keypress);
 				
 			}
+			btnoperator = "*";
 			lastkey = "operator";
 		}
 
@@ -808,12 +810,12 @@ namespace CalcApp
 			flagDot = true;
 			numpress = 0;
 
-			btnoperator = "/";
 			if (cal.value1 != null && cal.value2 != null)
 			{
 				cal.count(cal.value1, cal.value2, btnoperator,keypress);
 				
 			}
+			btnoperator = "/";
 			lastkey = "operator";
 		}
 
@@ -1056,12 +1058,12 @@ namespace CalcApp
 					flag = true;
 					flagDot = true;
 					numpress = 0;
-					btnoperator = "Powery";
 					if (cal.value1 != null && cal.value2 != null)
 					{
 						cal.count(cal.value1, cal.value2, btnoperator,keypress);
 						
 					}
+					btnoperator = "Powery";
 					lastkey = "operator";
 					break;
 				}
@@ -1080,12 +1082,12 @@ namespace CalcApp
 					flag = true;
 					flagDot = true;
 					numpress = 0;
-					btnoperator = "Powery";
 					if (cal.value1 != null && cal.value2 != null)
 					{
 						cal.count(cal.value1, cal.value2, btnoperator,keypress);
 						
 					}
+					btnoperator = "Powery";
 					lastkey = "operator";
 					break;
 				}
@@ -1104,12 +1106,12 @@ namespace CalcApp
 					flag = true;
 					flagDot = true;
 					numpress = 0;
-					btnoperator = "Powery";
 					if (cal.value1 != null && cal.value2 != null)
 					{
 						cal.count(cal.value1, cal.value2, btnoperator,keypress);
 						
 					}
+					btnoperator = "Powery";
 					lastkey = "operator";
 					break;
 				}
@@ -1175,7 +1177,6 @@ namespace CalcApp
 					{
 						this.label2.Text = Convert.ToString(Math.Abs(Convert.ToDouble(key)));
 					}
-					btnoperator = "+/-";
 					key = this.label2.Text;
 					cal.op = true;
 					flag = true;
@@ -1198,7 +1199,6 @@ namespace CalcApp
 					{
 						this.label2.Text = Convert.ToString(Math.Abs(Convert.ToDouble(key)));
 					}
-					btnoperator = "+/-";
 					cal.value1 = this.label2.Text;
 				}
 			}
@@ -2579,6 +2579,8 @@ namespace CalcApp
 			this.mnItem2 = new System.Windows.Forms.MenuItem();
 			this.mnItem3 = new System.Windows.Forms.MenuItem();
 			this.mnItem4 = new System.Windows.Forms.MenuItem();
+			this.mnItem5 = new System.Windows.Forms.MenuItem();
+			this.mnItem6 = new System.Windows.Forms.MenuItem();
 			this.menuItem3 = new System.Windows.Forms.MenuItem();
 			this.menuItem4 = new System.Windows.Forms.MenuItem();
 			this.menuItem2 = new System.Windows.Forms.MenuItem();
@@ -2630,6 +2632,8 @@ namespace CalcApp
 			this.menuItemPro.MenuItems.Add(this.mnItem2);
 			this.menuItemPro.MenuItems.Add(this.mnItem3);
 			this.menuItemPro.MenuItems.Add(this.mnItem4);
+			this.menuItemPro.MenuItems.Add(this.mnItem5);
+			this.menuItemPro.MenuItems.Add(this.mnItem6);
 			this.menuItemPro.MenuItems.Add(this.menuItem3);
 			this.menuItemPro.MenuItems.Add(this.menuItem4);
 			this.menuItemPro.Text = "Functions";
@@ -2654,6 +2658,16 @@ namespace CalcApp
 			// 
 			this.mnItem4.Text = "Trigo - Ext";
 			this.mnItem4.Click += new System.EventHandler(this.mnItem4_Click);
+			// 
+			// mnItem5
+			// 
+			this.mnItem5.Text = "Convert";
+			this.mnItem5.Click += new System.EventHandler(this.mnItem5_Click);
+			// 
+			// mnItem6
+			// 
+			this.mnItem6.Text = "Finance";
+			this.mnItem6.Click += new System.EventHandler(this.mnItem6_Click);
 			// 
 			// menuItem3
 			// 
