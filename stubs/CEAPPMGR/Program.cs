@@ -6,12 +6,25 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
 using Microsoft.Win32;
 
 namespace CEAPPMGR
 {
 	internal static class Program
 	{
+		private const int O_WRONLY_CREAT_APPEND = 0x441;
+
+		[DllImport("libc")]
+		private static extern int open(string path, int flags, int mode);
+
+		[DllImport("libc")]
+		private static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+
+		[DllImport("libc")]
+		private static extern int close(int fd);
+
 		private static int Main(string[] args)
 		{
 			string self = Assembly.GetExecutingAssembly().Location;
@@ -34,7 +47,12 @@ namespace CEAPPMGR
 				return 1;
 			}
 
-			File.AppendAllText(Path.Combine(Path.GetDirectoryName(self), "CEAPPMGR.log"), "push " + args[0] + Environment.NewLine);
+			// The installer starts its two runs at once. Mono's FileMode.Append seeks to the end
+			// and writes there, so one run's line could overwrite the other's; O_APPEND can't.
+			int log = open(Path.Combine(Path.GetDirectoryName(self), "CEAPPMGR.log"), O_WRONLY_CREAT_APPEND, 420);
+			byte[] line = Encoding.UTF8.GetBytes("push " + args[0] + "\n");
+			write(log, line, (IntPtr)line.Length);
+			close(log);
 			return 0;
 		}
 	}
