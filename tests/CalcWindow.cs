@@ -24,7 +24,7 @@ namespace Tests
 
 		public string Display
 		{
-			get { return Form.Controls["label2"].Text; }
+			get { return Label("label2"); }
 		}
 
 		public string Label(string name)

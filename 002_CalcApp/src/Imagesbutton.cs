@@ -18,11 +18,11 @@ namespace Controlbutton
 			{
 				e.Graphics.DrawImage(this.Image, this.ClientRectangle);
 			}
-			StringFormat format = new StringFormat();
-			format.Alignment = StringAlignment.Center;
-			format.LineAlignment = StringAlignment.Center;
+			using (StringFormat format = new StringFormat())
 			using (Brush brush = new SolidBrush(this.ForeColor))
 			{
+				format.Alignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
 				e.Graphics.DrawString(this.imageText, this.Font, brush, this.ClientRectangle, format);
 			}
 			base.OnPaint(e);
