@@ -14,6 +14,9 @@ namespace Tests
 			{
 				Assert.Equal("42", calc.Press("1 2 + 3 0 ="));
 				Assert.Equal("20", calc.Press("2 + 3 * 4 ="));
+				Assert.Equal("10", calc.Press("2 * 3 + 4 ="));
+				Assert.Equal("6", calc.Press("5 + 3 - 2 ="));
+				Assert.Equal("2", calc.Press("6 + 2 / 4 ="));
 				Assert.Equal("4.5", calc.Press("1 . 5 * 3 ="));
 				Assert.Equal("0.333333333333", calc.Press("1 / 3 ="));
 				// the result goes on as the left operand
@@ -28,7 +31,9 @@ namespace Tests
 			using (CalcWindow calc = new CalcWindow())
 			{
 				Assert.Equal("-1", calc.Press("2 + 3 +/- ="));
-				Assert.Equal("12", calc.Press("C 1 2 3 <--"));
+				Assert.Equal("124", calc.Press("C 1 2 3 <-- 4"));
+				Assert.Equal("0", calc.Press("C 5 +/- <--"));
+				Assert.Equal("0", calc.Press("C . +/-"));
 				Assert.Equal("4", calc.Press("5 + 3 C 2 + 2 ="));
 				Assert.Equal("2", calc.Press("5 + 3 CE 1 + 1 ="));
 			}
@@ -58,6 +63,7 @@ namespace Tests
 				Assert.Equal("0.25", calc.Press("4 1/x"));
 				Assert.Equal("0.5", calc.Press("5 0 %"));
 				Assert.Equal("2.718281828459", calc.Press("1 Exp"));
+				Assert.Equal("7.389056098930", calc.Press("2 Exp"));
 			}
 		}
 
@@ -97,6 +103,7 @@ namespace Tests
 				Assert.Equal("0.301029995663", calc.Press("2 Log"));
 				Assert.Equal("2.718281828459", calc.Press("1 E^z"));
 				Assert.Equal("100", calc.Press("2 10^x"));
+				Assert.Equal("3.626860407847", calc.Press("C 1 Sinh 2 Sinh"));
 				Assert.Equal("0.881373587019", calc.Press("C 1 Sinh-1"));
 			}
 		}

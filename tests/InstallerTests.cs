@@ -123,6 +123,8 @@ namespace Tests
 			Assert.Equal(0, Install(""));
 			Assert.Equal(0, Install("/u "));
 			Assert.False(Directory.Exists(AppDir));
+			// a second uninstall finds the folder already gone
+			Assert.Equal(0, Install("/u "));
 		}
 
 		[Fact]

@@ -97,6 +97,12 @@ namespace InstallerPro
 		{
 			string appDir = GetAppInstallDirectory();
 
+			// nothing to remove when the folder is already gone
+			if (!Directory.Exists(appDir))
+			{
+				return;
+			}
+
 			// delete any existing Calc2UPro files
 			foreach (string f in Directory.GetFiles(appDir))
 			{

@@ -839,7 +839,7 @@ namespace CalcApp
 
 		/// <summary>
 		/// Decimal point. flagDot allows only one dot per entry. A dot pressed as the first key
-		/// shows "." alone, and key becomes ".".
+		/// shows "0.", and key becomes "0.".
 		/// </summary>
 		private void imgBtndot_Click(object sender, System.EventArgs e)
 		{
@@ -857,7 +857,7 @@ namespace CalcApp
 							cal.value1 = null;
 							cal.value2 = null;
 						}
-						this.label2.Text = ".";
+						this.label2.Text = "0.";
 						key = this.label2.Text;
 						flag = false;
 						flagDot = false;
@@ -1178,9 +1178,9 @@ namespace CalcApp
 						this.label2.Text = Convert.ToString(Math.Abs(Convert.ToDouble(key)));
 					}
 					key = this.label2.Text;
-					cal.op = true;
+					cal.op = false;
 					flag = true;
-					flagDot = true;
+					flagDot = key.IndexOf(".") < 0;
 				}
 		 
 			}
@@ -1242,10 +1242,11 @@ namespace CalcApp
 					string text;
 					text = this.label2.Text;
 					// Backspace is ignored straight after a result, so the computed value cannot
-					// be edited. With one character left it falls back to "0".
+					// be edited. With one digit left it falls back to "0". The next digit extends
+					// what is left.
 					if (this.lastkey != "=")
 					{
-						if(text.Length>1)
+						if(text.TrimStart('-').Length>1)
 						{
 							text = text.Substring(0,text.Length-1);
 						}
@@ -1255,10 +1256,10 @@ namespace CalcApp
 						}
 						this.label2.Text = text;
 						key = this.label2.Text;
-						cal.op = true;
+						cal.op = false;
 						flag = true;
-						flagDot = true;
-						numpress = 0;
+						flagDot = text.IndexOf(".") < 0;
+						numpress = text.Length;
 					}
 					break;
 				}
@@ -1363,7 +1364,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -1496,7 +1497,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -1662,7 +1663,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -1798,7 +1799,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -1956,7 +1957,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -2102,7 +2103,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -2257,7 +2258,7 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -2300,7 +2301,7 @@ namespace CalcApp
 					{
 						this.label2.Text = ans ;
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
@@ -2333,7 +2334,7 @@ namespace CalcApp
 					{
 						this.label2.Text = ans ;
 					}
-					lastkey = "operator";
+					lastkey = "=";
 					break;
 				}
 				#endregion
