@@ -920,9 +920,8 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					// Only the final value "=" survives. A digit pressed next therefore starts a
-					// new calculation instead of using the result as an operand.
-					lastkey = "operator";
+					// lastkey "=" makes a digit pressed next start a new calculation instead of
+					// using the result as an operand.
 					lastkey = "=";
 					break;
 				}
@@ -956,7 +955,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -1028,7 +1026,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -1146,7 +1143,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -1582,7 +1578,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -1839,7 +1834,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -1873,7 +1867,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -2022,7 +2015,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -2143,7 +2135,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -2177,7 +2168,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -2429,7 +2419,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
@@ -2463,7 +2452,6 @@ namespace CalcApp
 					{
 						label2.Text = ans.Substring(0,14);
 					}
-					lastkey = "operator";
 					lastkey = "=";
 					break;
 				}
