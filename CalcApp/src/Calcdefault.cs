@@ -959,7 +959,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic
+				#region Trigo Basic
 				case "Trigo - Basic":
 				{
 					// Pi acts like a typed number: it sets key and lastkey "digit", so the next
@@ -997,7 +997,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext
+				#region Trigo Ext
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -1282,7 +1282,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 3
+				#region Trigo Basic 3
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -1417,7 +1417,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 4
+				#region Trigo Basic 4
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -1464,7 +1464,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 4
+				#region Trigo Ext 4
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -1582,7 +1582,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 5
+				#region Trigo Basic 5
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -1629,7 +1629,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 5
+				#region Trigo Ext 5
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -1718,7 +1718,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 6
+				#region Trigo Basic 6
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -1765,7 +1765,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 6
+				#region Trigo Ext 6
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -1871,7 +1871,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 7
+				#region Trigo Basic 7
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -1921,7 +1921,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 7
+				#region Trigo Ext 7
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -2019,7 +2019,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 8
+				#region Trigo Basic 8
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -2066,7 +2066,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 8
+				#region Trigo Ext 8
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -2172,7 +2172,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 9
+				#region Trigo Basic 9
 				case "Trigo - Basic":
 				{
 					if (this.lastkey == "digit")
@@ -2219,7 +2219,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 9
+				#region Trigo Ext 9
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -2328,7 +2328,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 10
+				#region Trigo Basic 10
 				// In Trigo - Basic, the "DR>" and "DR" keys both toggle between degrees and
 				// radians. The label and keypress must change together because count reads only
 				// keypress.
@@ -2347,7 +2347,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 10
+				#region Trigo Ext 10
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
@@ -2456,7 +2456,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Basic 11
+				#region Trigo Basic 11
 				case "Trigo - Basic":
 				{
 					if(keypress==null)
@@ -2472,7 +2472,7 @@ namespace CalcApp
 					break;
 				}
 				#endregion
-				#region Triog Ext 11
+				#region Trigo Ext 11
 				case "Trigo - Ext":
 				{
 					if (this.lastkey == "digit")
