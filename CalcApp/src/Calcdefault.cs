@@ -72,8 +72,8 @@ namespace CalcApp
 		System.Windows.Forms.Label lblMM;
 		System.Windows.Forms.Label lblDegR;
 
-		//bool flag true/false
-		public bool flag = true;
+		// true while the next digit may start a new number in place of the display
+		public bool newNumber = true;
 		/// <summary>
 		/// Allows one decimal point per number. The dot key clears it, and every operator or clear
 		/// key sets it back to true.
@@ -334,8 +334,9 @@ namespace CalcApp
 			// press raises numpress to 15 and is ignored.
 			numpress++;
 			// Starts a new number when the display shows "0" or is blank, or when an operator has
-			// just been pressed, but only while flag allows it. Otherwise the digit is appended.
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			// just been pressed, but only while newNumber allows it. Otherwise the digit is
+			// appended.
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				// A digit typed straight after "=", or after a trig key that sets lastkeyequal,
 				// begins a fresh calculation. Both operands are dropped so the old result is not
@@ -349,7 +350,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "0";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -373,7 +374,7 @@ namespace CalcApp
 		private void imgBtn1_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -384,7 +385,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "1";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -407,7 +408,7 @@ namespace CalcApp
 		private void imgBtn2_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -418,7 +419,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "2";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -441,7 +442,7 @@ namespace CalcApp
 		private void imgBtn3_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -452,7 +453,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "3";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -475,7 +476,7 @@ namespace CalcApp
 		private void imgBtn4_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -486,7 +487,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "4";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -509,7 +510,7 @@ namespace CalcApp
 		private void imgBtn5_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -520,7 +521,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "5";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -543,7 +544,7 @@ namespace CalcApp
 		private void imgBtn6_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -554,7 +555,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "6";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -577,7 +578,7 @@ namespace CalcApp
 		private void imgBtn7_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -588,7 +589,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "7";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -611,7 +612,7 @@ namespace CalcApp
 		private void imgBtn8_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -622,7 +623,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "8";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -645,7 +646,7 @@ namespace CalcApp
 		private void imgBtn9_Click(object sender, System.EventArgs e)
 		{
 			numpress++;
-			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && flag)
+			if ((this.label2.Text == "0" || this.label2.Text == " " || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -656,7 +657,7 @@ namespace CalcApp
 				{
 					this.label2.Text = "9";
 					key = this.label2.Text;
-					flag = false;
+					newNumber = false;
 				}
 			}
 			else
@@ -711,7 +712,7 @@ namespace CalcApp
 				cal.value2 = null;
 				btnoperator = null;
 				numpress = 0;
-				flag = true;
+				newNumber = true;
 				flagDot = true;				
 
 			}
@@ -734,10 +735,10 @@ namespace CalcApp
 				else
 					cal.value2 = key;
 			}
-			// op together with flag makes the next digit replace the display instead of appending
-			// to the shown value.
+			// op together with newNumber makes the next digit replace the display instead of
+			// appending to the shown value.
 			cal.op = true;
-			flag = true;
+			newNumber = true;
 			flagDot = true;
 
 			numpress = 0;
@@ -760,7 +761,7 @@ namespace CalcApp
 					cal.value2 = key;
 			}
 			cal.op = true;
-			flag = true;
+			newNumber = true;
 			flagDot = true;
 			numpress = 0;
 
@@ -783,7 +784,7 @@ namespace CalcApp
 					cal.value2 = key;
 			}
 			cal.op = true;
-			flag = true;
+			newNumber = true;
 			flagDot = true;
 			numpress = 0;
 
@@ -806,7 +807,7 @@ namespace CalcApp
 					cal.value2 = key;
 			}
 			cal.op = true;
-			flag = true;
+			newNumber = true;
 			flagDot = true;
 			numpress = 0;
 
@@ -826,7 +827,7 @@ namespace CalcApp
 		private void imgBtnC_Click(object sender, System.EventArgs e)
 		{
 			this.label2.Text = "0";
-			flag = true;
+			newNumber = true;
 			flagDot = true;
 			numpress = 0;
 			cal.total = 0;
@@ -846,7 +847,7 @@ namespace CalcApp
 			numpress++;
 			if (flagDot)
 			{
-				if ((this.label2.Text == "0" || cal.op) && flag)
+				if ((this.label2.Text == "0" || cal.op) && newNumber)
 				{
 					if (numpress<15)
 					{
@@ -859,7 +860,7 @@ namespace CalcApp
 						}
 						this.label2.Text = "0.";
 						key = this.label2.Text;
-						flag = false;
+						newNumber = false;
 						flagDot = false;
 					}
 				}
@@ -900,7 +901,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "X2";
@@ -937,7 +938,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "X2";
@@ -966,7 +967,7 @@ namespace CalcApp
 					// operator uses it as an operand.
 					if (this.label2.Text == "0" || cal.op )
 					{
-						if (flag)
+						if (newNumber)
 						{
 							if (this.lastkey == "=" || this.lastkeyequal == "oper")
 							{
@@ -978,7 +979,7 @@ namespace CalcApp
 							// display shows "3.141592653589".
 							this.label2.Text = ans.Substring(0,14);
 							key = this.label2.Text;
-							flag = false;
+							newNumber = false;
 						}
 					}
 					else
@@ -1008,7 +1009,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "ex";
@@ -1052,7 +1053,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					if (cal.value1 != null && cal.value2 != null)
@@ -1076,7 +1077,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					if (cal.value1 != null && cal.value2 != null)
@@ -1100,7 +1101,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					if (cal.value1 != null && cal.value2 != null)
@@ -1124,7 +1125,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "10x";
@@ -1175,7 +1176,7 @@ namespace CalcApp
 					}
 					key = this.label2.Text;
 					cal.op = false;
-					flag = true;
+					newNumber = true;
 					flagDot = key.IndexOf(".") < 0;
 				}
 		 
@@ -1220,7 +1221,7 @@ namespace CalcApp
 			keyMplus = "Mplus";
 			cal.value1 = null;
 			cal.op = true;
-			flag = true;
+			newNumber = true;
 			flagDot = true;
 			numpress = 0;
 		}
@@ -1253,7 +1254,7 @@ namespace CalcApp
 						this.label2.Text = text;
 						key = this.label2.Text;
 						cal.op = false;
-						flag = true;
+						newNumber = true;
 						flagDot = text.IndexOf(".") < 0;
 						numpress = text.Length;
 					}
@@ -1274,7 +1275,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 
@@ -1293,7 +1294,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Sin";
@@ -1342,7 +1343,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Sinh";
@@ -1410,7 +1411,7 @@ namespace CalcApp
 						cal.value2 = null;
 						btnoperator = null;
 						numpress = 0;
-						flag = true;
+						newNumber = true;
 						flagDot = true;
 					}
 					lastkey = "=";
@@ -1428,7 +1429,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cos";
@@ -1475,7 +1476,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cosh";
@@ -1506,7 +1507,7 @@ namespace CalcApp
 		/// </summary>
 		private void imgBtnMR_Click(object sender, System.EventArgs e)
 		{
-			if ((this.label2.Text == "0" || cal.op) && flag)
+			if ((this.label2.Text == "0" || cal.op) && newNumber)
 			{
 				if (this.lastkey == "=" || this.lastkeyequal == "oper")
 				{
@@ -1519,7 +1520,7 @@ namespace CalcApp
 				key = this.label2.Text;
 				numpress = 0;
 				cal.op = true;
-				flag = true;
+				newNumber = true;
 				flagDot = true;
 			}
 			lastkey = "digit";
@@ -1538,7 +1539,7 @@ namespace CalcApp
 				case "Basic":
 				{
 					this.label2.Text = "0";
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					cal.total = 0;
 					cal.value1 = null;
@@ -1560,7 +1561,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "!";
@@ -1593,7 +1594,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Sin-1";
@@ -1640,7 +1641,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Sinh-1";
@@ -1711,7 +1712,7 @@ namespace CalcApp
 						cal.value2 = null;
 						btnoperator = null;
 						numpress = 0;
-						flag = true;
+						newNumber = true;
 						flagDot = true;
 					}
 					lastkey = "=";
@@ -1729,7 +1730,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cos";
@@ -1776,7 +1777,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cosh";
@@ -1816,7 +1817,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "%";
@@ -1849,7 +1850,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "%";
@@ -1882,7 +1883,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cos-1";
@@ -1932,7 +1933,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cosh-1";
@@ -1980,7 +1981,7 @@ namespace CalcApp
 					keyMplus = "Mplus";
 					cal.value1 = null;
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					break;
@@ -1997,7 +1998,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "x3";
@@ -2030,7 +2031,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Tan";
@@ -2077,7 +2078,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Tanh";
@@ -2117,7 +2118,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "/x";
@@ -2150,7 +2151,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "/x";
@@ -2183,7 +2184,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Tan-1";
@@ -2230,7 +2231,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Tanh-1";
@@ -2270,7 +2271,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Exp";
@@ -2306,7 +2307,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Exp";
@@ -2358,7 +2359,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Log";
@@ -2401,7 +2402,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "sqrt";
@@ -2434,7 +2435,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "sqrt";
@@ -2483,7 +2484,7 @@ namespace CalcApp
 							cal.value2 = key;
 					}
 					cal.op = true;
-					flag = true;
+					newNumber = true;
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Ln";
