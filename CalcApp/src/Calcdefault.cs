@@ -6,7 +6,7 @@ namespace CalcApp
 {
 	/// <summary>
 	/// Main calculator form. The state is spread across string fields: lastkey, lastkeyequal,
-	/// keypress and mnItemclick. Every handler reads these and resets them, so a new key handler
+	/// degreeMode and mnItemclick. Every handler reads these and resets them, so a new key handler
 	/// must leave the same values behind as its neighbours do.
 	/// </summary>
 	public class Calcdefault : System.Windows.Forms.Form
@@ -88,7 +88,7 @@ namespace CalcApp
 		/// null means radians and "press" means degrees. It is passed to every count call, so a
 		/// trig result depends on it.
 		/// </summary>
-		public string keypress;
+		public string degreeMode;
 		public string ans;
 		public double tempresult;
 		/// <summary>
@@ -694,7 +694,7 @@ namespace CalcApp
 			if (cal.value1 != null && cal.value2 != null)
 			{
 				//----------------
-				cal.count(cal.value1, cal.value2, btnoperator,keypress);
+				cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 				ans = Convert.ToString(cal.total);
 				// The display holds at most 14 characters. For example, 1/3 gives
 				// "0.333333333333333" (17 characters), which is shown as "0.333333333333".
@@ -744,7 +744,7 @@ namespace CalcApp
 			numpress = 0;
 			if (cal.value1 != null && cal.value2 != null)
 			{
-				cal.count(cal.value1, cal.value2, btnoperator,keypress);
+				cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 				
 			}
 			btnoperator = "+";
@@ -767,7 +767,7 @@ namespace CalcApp
 
 			if (cal.value1 != null && cal.value2 != null)
 			{
-				cal.count(cal.value1, cal.value2, btnoperator,keypress);
+				cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 				
 			}
 			btnoperator = "-";
@@ -790,7 +790,7 @@ namespace CalcApp
 
 			if (cal.value1 != null && cal.value2 != null)
 			{
-				cal.count(cal.value1, cal.value2, btnoperator,keypress);
+				cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 				
 			}
 			btnoperator = "*";
@@ -813,7 +813,7 @@ namespace CalcApp
 
 			if (cal.value1 != null && cal.value2 != null)
 			{
-				cal.count(cal.value1, cal.value2, btnoperator,keypress);
+				cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 				
 			}
 			btnoperator = "/";
@@ -909,7 +909,7 @@ namespace CalcApp
 					// empty.
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -944,7 +944,7 @@ namespace CalcApp
 					btnoperator = "X2";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1015,7 +1015,7 @@ namespace CalcApp
 					btnoperator = "ex";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1058,7 +1058,7 @@ namespace CalcApp
 					numpress = 0;
 					if (cal.value1 != null && cal.value2 != null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					btnoperator = "Powery";
@@ -1082,7 +1082,7 @@ namespace CalcApp
 					numpress = 0;
 					if (cal.value1 != null && cal.value2 != null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					btnoperator = "Powery";
@@ -1106,7 +1106,7 @@ namespace CalcApp
 					numpress = 0;
 					if (cal.value1 != null && cal.value2 != null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					btnoperator = "Powery";
@@ -1132,7 +1132,7 @@ namespace CalcApp
 					// 10^x needs only value1 and shows its result at once, unlike x^y.
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1298,11 +1298,11 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Sin";
-					// Both branches call count with the same arguments. In degree mode (keypress
+					// Both branches call count with the same arguments. In degree mode (degreeMode
 					// set) or with two operands, the else branch runs.
-					if (cal.value1 != null && cal.value2 == null && keypress==null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode==null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1316,7 +1316,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1349,7 +1349,7 @@ namespace CalcApp
 					btnoperator = "Sinh";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1396,7 +1396,7 @@ namespace CalcApp
 					}
 					if (cal.value1 != null && cal.value2 != null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = System.Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1433,9 +1433,9 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cos";
-					if (cal.value1 != null && cal.value2 == null && keypress == null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1449,7 +1449,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1482,7 +1482,7 @@ namespace CalcApp
 					btnoperator = "Cosh";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1567,7 +1567,7 @@ namespace CalcApp
 					btnoperator = "!";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1598,9 +1598,9 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Sin-1";
-					if (cal.value1 != null && cal.value2 == null && keypress==null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode==null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1614,7 +1614,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1647,7 +1647,7 @@ namespace CalcApp
 					btnoperator = "Sinh-1";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1697,7 +1697,7 @@ namespace CalcApp
 					// ")" and sets lastkey to "=".
 					if (cal.value1 != null && cal.value2 != null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = System.Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1734,9 +1734,9 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cos";
-					if (cal.value1 != null && cal.value2 == null && keypress==null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode==null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1750,7 +1750,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1783,7 +1783,7 @@ namespace CalcApp
 					btnoperator = "Cosh";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1823,7 +1823,7 @@ namespace CalcApp
 					btnoperator = "%";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1856,7 +1856,7 @@ namespace CalcApp
 					btnoperator = "%";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -1887,9 +1887,9 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Cos-1";
-					if (cal.value1 != null && cal.value2 == null && keypress==null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode==null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1903,7 +1903,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -1939,7 +1939,7 @@ namespace CalcApp
 					btnoperator = "Cosh-1";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2004,7 +2004,7 @@ namespace CalcApp
 					btnoperator = "x3";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2035,9 +2035,9 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Tan";
-					if (cal.value1 != null && cal.value2 == null && keypress==null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode==null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -2051,7 +2051,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -2084,7 +2084,7 @@ namespace CalcApp
 					btnoperator = "Tanh";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2124,7 +2124,7 @@ namespace CalcApp
 					btnoperator = "/x";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2157,7 +2157,7 @@ namespace CalcApp
 					btnoperator = "/x";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2188,9 +2188,9 @@ namespace CalcApp
 					flagDot = true;
 					numpress = 0;
 					btnoperator = "Tan-1";
-					if (cal.value1 != null && cal.value2 == null && keypress==null)
+					if (cal.value1 != null && cal.value2 == null && degreeMode==null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -2204,7 +2204,7 @@ namespace CalcApp
 					}
 					else
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						ans = Convert.ToString(cal.total);
 						if(ans.Length<14)
@@ -2237,7 +2237,7 @@ namespace CalcApp
 					btnoperator = "Tanh-1";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2277,7 +2277,7 @@ namespace CalcApp
 					btnoperator = "Exp";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 						
 					}
@@ -2313,7 +2313,7 @@ namespace CalcApp
 					btnoperator = "Exp";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2331,19 +2331,19 @@ namespace CalcApp
 				#endregion
 				#region Trigo Basic 10
 				// In Trigo - Basic, the "DR>" and "DR" keys both toggle between degrees and
-				// radians. The label and keypress must change together because count reads only
-				// keypress.
+				// radians. The label and degreeMode must change together because count reads only
+				// degreeMode.
 				case "Trigo - Basic":
 				{
-					if(keypress==null)
+					if(degreeMode==null)
 					{
 						this.lblDegR.Text = "DEG";
-						keypress= "press";
+						degreeMode= "press";
 					}
 					else
 					{						
 						this.lblDegR.Text = "RAD";
-						keypress= null;
+						degreeMode= null;
 					}
 					break;
 				}
@@ -2365,7 +2365,7 @@ namespace CalcApp
 					btnoperator = "Log";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2408,7 +2408,7 @@ namespace CalcApp
 					btnoperator = "sqrt";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2441,7 +2441,7 @@ namespace CalcApp
 					btnoperator = "sqrt";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);
@@ -2460,15 +2460,15 @@ namespace CalcApp
 				#region Trigo Basic 11
 				case "Trigo - Basic":
 				{
-					if(keypress==null)
+					if(degreeMode==null)
 					{
 						this.lblDegR.Text = "DEG";
-						keypress= "press";
+						degreeMode= "press";
 					}
 					else
 					{						
 						this.lblDegR.Text = "RAD";
-						keypress= null;
+						degreeMode= null;
 					}
 					break;
 				}
@@ -2490,7 +2490,7 @@ namespace CalcApp
 					btnoperator = "Ln";
 					if (cal.value1 != null && cal.value2 == null)
 					{
-						cal.count(cal.value1, cal.value2, btnoperator,keypress);
+						cal.count(cal.value1, cal.value2, btnoperator,degreeMode);
 						
 					}
 					ans = Convert.ToString(cal.total);

@@ -15,16 +15,16 @@ namespace CalcApp
 
 		/// <summary>
 		/// Computes total from the operands with btnoperator. A one-operand key works on the number
-		/// just entered: value2 when it is set, else value1. keypress null means radians and
+		/// just entered: value2 when it is set, else value1. degreeMode null means radians and
 		/// "press" means degrees. The result goes on as the left operand: it is left in value1 as
 		/// text and value2 is emptied.
 		/// </summary>
-		public void count(string value1, string value2, string btnoperator, string keypress)
+		public void count(string value1, string value2, string btnoperator, string degreeMode)
 		{
 			double x = Convert.ToDouble(value1);
 			double y = Convert.ToDouble(value2);
 			double v = (value2 != null) ? y : x;
-			double radians = (keypress == "press") ? Math.PI / 180 : 1;
+			double radians = (degreeMode == "press") ? Math.PI / 180 : 1;
 
 			switch (btnoperator)
 			{
