@@ -90,7 +90,7 @@ namespace CalcApp
 		/// </summary>
 		public string degreeMode;
 		public string ans;
-		public double tempresult;
+		public double memory;
 		/// <summary>
 		/// Counts key presses in the current entry. Keys are accepted only while it stays below 15,
 		/// which caps an entry at 14 characters.
@@ -822,7 +822,7 @@ namespace CalcApp
 
 		/// <summary>
 		/// Full clear. It resets the display, both operands, the total, the operator and lastkey.
-		/// Memory (tempresult) is kept.
+		/// Memory is kept.
 		/// </summary>
 		private void imgBtnC_Click(object sender, System.EventArgs e)
 		{
@@ -1210,11 +1210,11 @@ namespace CalcApp
 			if (this.lastkey == "digit")
 			{
 				cal.value1 = key;
-				tempresult = Convert.ToDouble(cal.value1);
+				memory = Convert.ToDouble(cal.value1);
 			}
 			else
 			{
-				tempresult = Convert.ToDouble(cal.value1);
+				memory = Convert.ToDouble(cal.value1);
 			}
 			// The "M" indicator shows that memory holds a value. MC clears it.
 			this.lblMM.Text = "M";
@@ -1379,7 +1379,7 @@ namespace CalcApp
 				#region Basic 4
 				case "Basic":
 				{
-					tempresult = 0;
+					memory = 0;
 					break;
 				}
 				#endregion
@@ -1502,8 +1502,8 @@ namespace CalcApp
 		}
 
 		/// <summary>
-		/// Memory recall shows tempresult only when a new number could start. In the middle of an
-		/// entry, only lastkey changes.
+		/// Memory recall shows the stored value only when a new number could start. In the middle
+		/// of an entry, only lastkey changes.
 		/// </summary>
 		private void imgBtnMR_Click(object sender, System.EventArgs e)
 		{
@@ -1516,7 +1516,7 @@ namespace CalcApp
 				}
 				// The recalled value is treated as typed input, so the next operator stores it as
 				// an operand.
-				this.label2.Text = Convert.ToString(tempresult);
+				this.label2.Text = Convert.ToString(memory);
 				key = this.label2.Text;
 				numpress = 0;
 				cal.op = true;
@@ -1678,7 +1678,7 @@ namespace CalcApp
 				#region Basic 6
 				case "Basic":
 				{
-					tempresult = 0;
+					memory = 0;
 					break;
 				}
 				#endregion
@@ -1971,11 +1971,11 @@ namespace CalcApp
 					if (this.lastkey == "digit")
 					{
 						cal.value1 = key;
-						tempresult = Convert.ToDouble(cal.value1);
+						memory = Convert.ToDouble(cal.value1);
 					}
 					else
 					{
-						tempresult = Convert.ToDouble(cal.value1);
+						memory = Convert.ToDouble(cal.value1);
 					}
 					this.lblMM.Text = "M";
 					keyMplus = "Mplus";
